@@ -21,7 +21,7 @@ namespace Obrevex.Tokens {
         TrieNode<T> head;
 
         public Trie() {
-            head = new TrieNode<T>(String.Empty);
+            head = new TrieNode<T>(null);
         }
 
         public void AddWord(string word, T data) {
@@ -29,13 +29,14 @@ namespace Obrevex.Tokens {
             for (int i = 0; i < word.Length; i++) {
                 char c = word[i];
                 if (!current.outEdges.ContainsKey(c)) {
-                    // s holds the full prefix up to this node, e.g. "ab" for 'b' under 'a'.
-                    TrieNode<T> next = new TrieNode<T>(word.Substring(0, i + 1));
+                    // s holds the word stored at this node, and stays null until AddWord stores one here.
+                    TrieNode<T> next = new TrieNode<T>(null);
                     current.outEdges.Add(c, next);
                 }
                 current = (TrieNode<T>)current.outEdges[c];
             }
             // Adding the same word again overwrites its data.
+            current.s = word;
             current.data = data;
         }
 
@@ -52,9 +53,11 @@ namespace Obrevex.Tokens {
                 current = (TrieNode<T>)current.outEdges[c];
             }
             atLeaf = (current.outEdges.Count == 0);
-            data = current.data;
-            // Always true once the loop finishes, since each node's s is the path to it, so any
-            // prefix of a stored word also reports true; data is then default(T) unless AddWord
+            if (current.s == word) {
+                data = current.data;
+            }
+            // True only where AddWord stored this word, as s is set there alone; a prefix of a
+            // stored word reports false and leaves data as it is, since no AddWord call
             // stored it.
             return (current.s == word);
         }

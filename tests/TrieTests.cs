@@ -17,13 +17,14 @@ public class TrieTests {
     }
 
     [Fact]
-    public void PrefixOfStoredWordIsFoundWithDefaultData() {
+    public void PrefixOfStoredWordIsNotFoundAndLeavesData() {
         var trie = new Trie<int>();
         trie.AddWord("abc", 5);
         int data = 9;
-        Assert.True(trie.FindWord("ab", ref data, out bool atLeaf));
-        Assert.Equal(0, data);
+        Assert.False(trie.FindWord("ab", ref data, out bool atLeaf));
+        Assert.Equal(9, data);
         Assert.False(atLeaf);
+        Assert.False(trie.FindWord("", ref data, out _));
     }
 
     [Fact]
