@@ -8,12 +8,12 @@ namespace Obrevex.Tokens {
      */
 
     class TrieNode<T> {
-        public String s;
+        public String word;
         public Hashtable outEdges;
         public T data;
 
-        public TrieNode(String s) {
-            this.s = s;
+        public TrieNode(String word) {
+            this.word = word;
             this.outEdges = new Hashtable();
         }
     }
@@ -29,14 +29,14 @@ namespace Obrevex.Tokens {
             for (int i = 0; i < word.Length; i++) {
                 char c = word[i];
                 if (!current.outEdges.ContainsKey(c)) {
-                    // s holds the word stored at this node, and stays null until AddWord stores one here.
+                    // A node's word stays null until AddWord stores one here.
                     TrieNode<T> next = new TrieNode<T>(null);
                     current.outEdges.Add(c, next);
                 }
                 current = (TrieNode<T>)current.outEdges[c];
             }
             // Adding the same word again overwrites its data.
-            current.s = word;
+            current.word = word;
             current.data = data;
         }
 
@@ -53,13 +53,13 @@ namespace Obrevex.Tokens {
                 current = (TrieNode<T>)current.outEdges[c];
             }
             atLeaf = (current.outEdges.Count == 0);
-            if (current.s == word) {
+            if (current.word == word) {
                 data = current.data;
             }
-            // True only where AddWord stored this word, as s is set there alone; a prefix of a
-            // stored word reports false and leaves data as it is, since no AddWord call
+            // True only where AddWord stored this word, as a node's word is set there alone; a
+            // prefix of a stored word reports false and leaves data as it is, since no AddWord call
             // stored it.
-            return (current.s == word);
+            return (current.word == word);
         }
     }
 }
